@@ -273,7 +273,7 @@ namespace SpidersEye.myControls
                   MouseDownCheck = false;
                   Properties.Settings s = new Properties.Settings();
                   // "\r\n" is normalised so rows split on one character. The final line break
-                  // leaves an empty last element.
+                  // leaves an empty last element, which is dropped below as in the edit handler.
                   string[] Setting_Data = s.Object_data.Replace("\r\n", "\n").Split('\n');
                   StringBuilder sb = new StringBuilder();
 
@@ -293,7 +293,10 @@ namespace SpidersEye.myControls
                           Setting_Data[i] = row[0] + "," + row[1] + "," + row[2] + "," + row[3] + "," + row[4] + "," + row[5] + "," + row[6] + "," + row[7] + "," + row[8] + "," + row[9] + "," + row[10] + "," + row[11] + "," + row[12];
                       }
 
-                      sb.Append(Setting_Data[i] + "\r\n");
+                      if (Setting_Data[i].Length > 5)//変な終端を避ける
+                      {
+                          sb.Append(Setting_Data[i] + "\r\n");
+                      }
 
                   }
                   s.Object_data = sb.ToString();
