@@ -15,7 +15,6 @@ namespace SpidersEye
         [STAThread]
         static void Main(string[] args)
         {
-            Application.EnableVisualStyles();
             Form form = new Form();
             for (int i = 0; i < args.Length; i++)
             {
