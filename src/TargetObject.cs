@@ -76,7 +76,7 @@ namespace SpidersEye.myControls
 
         public string Pro_TargetName
         {
-            set{lblName.Text = value;}
+            set{lblName.Text = value.Replace(",", "，");}//「,」は保存行の区切りなので全角にする
             get { return lblName.Text; }
         }
 
@@ -199,6 +199,7 @@ namespace SpidersEye.myControls
               
               // Ping.Send is synchronous, so the UI thread waits here until a reply or a timeout.
               reply = ping.Send(Target_IP_Address);
+              ping.Dispose();
               if (reply.Status == System.Net.NetworkInformation.IPStatus.Success)
               {
                   this.BackColor = Normal_Mode;

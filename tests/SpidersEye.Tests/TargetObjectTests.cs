@@ -94,7 +94,7 @@ namespace SpidersEye.Tests
                 OnDialog(f =>
                 {
                     shownIP = f.Controls["txtIP"].Text;
-                    f.Controls["txtName"].Text = "ルータ";
+                    f.Controls["txtName"].Text = "ルータ,2F";
                     f.Controls["txtIP"].Text = "127.0.0.256";
                     ((Button)f.Controls["btnOK"]).PerformClick();
                     refused = f.Visible && f.Controls["lblMessage"].Text != "";
@@ -110,12 +110,12 @@ namespace SpidersEye.Tests
                 Assert.True(refused);
                 Assert.Equal(1, edits);
                 Assert.Equal("新規対象", target.Pro_OldName);
-                Assert.Equal("ルータ", target.Pro_TargetName);
+                Assert.Equal("ルータ，2F", target.Pro_TargetName);
                 Assert.Equal(IPAddress.Parse("127.0.0.2"), target.Pro_TargetIPAddress);
                 Assert.Equal(60, target.Pro_SpyInterval);
                 Assert.Equal(TargetObjectStyle.BOTTOM, target.Pro_ObjectStyle);
                 Assert.Equal(3, target.Pro_ImageIndex);
-                Assert.Equal("1,3,60,127.0.0.2,0,1,-1,-65536,ルータ,,10,10,1\n", Data());
+                Assert.Equal("1,3,60,127.0.0.2,0,1,-1,-65536,ルータ，2F,,10,10,1\n", Data());
 
                 OnDialog(f =>
                 {
@@ -123,7 +123,7 @@ namespace SpidersEye.Tests
                     ((Button)f.Controls["btnCancel"]).PerformClick();
                 });
                 target.ContextMenuStrip.Items["tsmEdit"].PerformClick();
-                Assert.Equal("ルータ", target.Pro_TargetName);
+                Assert.Equal("ルータ，2F", target.Pro_TargetName);
                 Assert.Equal(1, edits);
             }
         }
