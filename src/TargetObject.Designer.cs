@@ -29,7 +29,7 @@ namespace SpidersEye.myControls
             this.TargetMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.tsmEdit = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmDelete = new System.Windows.Forms.ToolStripMenuItem();
-            this.電源ONToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmPower = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmPowerON = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmPowerOff = new System.Windows.Forms.ToolStripMenuItem();
             this.lblName = new System.Windows.Forms.Label();
@@ -61,7 +61,7 @@ namespace SpidersEye.myControls
             this.TargetMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmEdit,
             this.tsmDelete,
-            this.電源ONToolStripMenuItem});
+            this.tsmPower});
             this.TargetMenu.Name = "TargetMenu";
             this.TargetMenu.Size = new System.Drawing.Size(153, 92);
             // 
@@ -79,15 +79,15 @@ namespace SpidersEye.myControls
             this.tsmDelete.Text = "削除";
             this.tsmDelete.Click += new System.EventHandler(this.tsmDelete_Click);
             // 
-            // 電源ONToolStripMenuItem
+            // tsmPower
             // 
-            this.電源ONToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmPower.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmPowerON,
             this.tsmPowerOff,
             this.tsmPowerReset});
-            this.電源ONToolStripMenuItem.Name = "電源ONToolStripMenuItem";
-            this.電源ONToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
-            this.電源ONToolStripMenuItem.Text = "電源";
+            this.tsmPower.Name = "tsmPower";
+            this.tsmPower.Size = new System.Drawing.Size(152, 22);
+            this.tsmPower.Text = "電源";
             // 
             // tsmPowerON
             // 
@@ -174,7 +174,7 @@ namespace SpidersEye.myControls
         private System.Windows.Forms.ContextMenuStrip TargetMenu;
         private System.Windows.Forms.ToolStripMenuItem tsmEdit;
         private System.Windows.Forms.ToolStripMenuItem tsmDelete;
-        private System.Windows.Forms.ToolStripMenuItem 電源ONToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tsmPower;
         private System.Windows.Forms.ToolStripMenuItem tsmPowerON;
         private System.Windows.Forms.ToolStripMenuItem tsmPowerOff;
         private System.Windows.Forms.ToolStripMenuItem tsmPowerReset;
